@@ -1,0 +1,67 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Doctor_D_Add_Tips : System.Web.UI.Page
+{
+    t_bal bl = new t_bal();
+    t_dal dl = new t_dal();
+
+    protected void Page_Load(object sender, EventArgs e)
+    { if (Session["Duname"] != null)
+        {
+            Label1.Text = Session["Duname"].ToString();
+        }
+        else
+        {
+            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+        }
+    }
+    protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
+    {
+        FileUpload FileUpload1 = this.FileUpload1;
+
+        TextBox Txtmsg0 = this.Txtmsg0;
+
+        TextBox Txtmsg = this.Txtmsg;
+
+
+        if (FileUpload1.HasFile)
+        {
+
+            string file = FileUpload1.FileName;
+
+            string path = Server.MapPath("~/exercise") + "/" + file;
+
+            FileUpload1.SaveAs(path);
+
+            bl.t_Image = "~/exercise/" + file;
+
+
+        }
+
+
+        else
+        {
+            bl.t_Image = this.ViewState["imgurl"].ToString();
+
+
+
+        }
+
+        bl.t_description = Txtmsg0.Text;
+        bl.t_mored = Txtmsg.Text;
+
+        dl.insertPro(bl);
+        Response.Write("Inserted Sucessfully..............");
+    
+
+
+
+
+    }
+}
