@@ -17,7 +17,7 @@ public partial class Doctor_D_After_Login : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
 }

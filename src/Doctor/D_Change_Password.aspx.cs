@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 
 public partial class Doctor_D_Change_Password : System.Web.UI.Page
 {
-    SqlConnection cn = new SqlConnection(@"Data Source=(LocalDB)\v11.0;AttachDbFilename='C:\Users\admin\Desktop\E-Healthcare Advisor(DevTeam)\App_Data\Healthcare.mdf';Integrated Security=True");
+    SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["Healthcare"].ConnectionString);
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["Duname"] != null)
@@ -18,7 +18,7 @@ public partial class Doctor_D_Change_Password : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
     protected void Ibsubmit_Click(object sender, ImageClickEventArgs e)

@@ -8,7 +8,7 @@ using System.Data;
 
 public partial class Doctor_D_Contact_Us : System.Web.UI.Page
 {
-    SqlConnection cn = new SqlConnection(@"Data Source=(LocalDB)\v11.0;AttachDbFilename='C:\Users\admin\Desktop\E-Healthcare Advisor(DevTeam)\App_Data\Healthcare.mdf';Integrated Security=True");
+    SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["Healthcare"].ConnectionString);
    SqlDataAdapter da;
     DataTable dt;
     ContactusBAL b1 = new ContactusBAL();
@@ -31,7 +31,7 @@ public partial class Doctor_D_Contact_Us : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)

@@ -24,7 +24,7 @@ public partial class Doctor_D_Solution : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
 
     }

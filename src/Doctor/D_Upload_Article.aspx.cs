@@ -20,7 +20,7 @@ public partial class Doctor_D_Upload_Article : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("C:/Users/devuser/Desktop/E-Healthcare Advisor/Dev PC/Visitor/Login.aspx");
+            Response.Redirect("~/Visitor/Login.aspx");
         }
     }
     protected void Ibsubmit_Click(object sender, ImageClickEventArgs e)
