@@ -1,0 +1,44 @@
+#!/bin/bash
+# Starts the site on a fresh database, tests it over HTTP with curl, and stops it.
+cd "$(dirname "$0")/.." || exit 1
+export DB=$(mktemp -u --suffix=.db)
+bash start.sh > /dev/null || exit 1
+trap 'kill $(cat .run/*.pid); rm -f $DB $J $P $F' EXIT
+U=http://127.0.0.1:8080 J=$(mktemp) P=$(mktemp) F=$(mktemp) pass=0 fail=0
+for i in $(seq 60); do curl -sf $U/Visitor/Login.aspx > /dev/null && break; sleep 1; done
+
+q() { sqlite3 "$DB" "$1"; }
+t() { if eval "$2"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi; }
+# post PAGE FIELDS...: a postback of the page's own form, fetched first in the same session
+post() {
+  local page=$1 a=() n v; shift
+  curl -s -b $J -c $J $U/$page > $P
+  for n in __VIEWSTATE __EVENTVALIDATION; do
+    v=$(sed -n "s/.*id=\"$n\" value=\"\([^\"]*\)\".*/\1/p" $P)
+    [ -n "$v" ] && a+=(--form-string "$n=$v")
+  done
+  curl -s -b $J -c $J -L "${a[@]}" "$@" $U/$page > $P
+}
+login() { post Visitor/Login.aspx -F TxtUid=doc1 -F TxtPwd=$1 -F Button1=Login; }
+shows() { grep -q "$1" $P; }
+
+q "insert into Specialist_info values ('doc1', 'pw1', 'Ann', 'ann@x.org', '555', 'Heart')"
+t "a Doctor page without a session redirects to the login page" \
+  '[ "$(curl -s -o /dev/null -w %{redirect_url} $U/Doctor/D_Location.aspx)" = $U/Visitor/Login.aspx ]'
+login bad
+t "login with a wrong password stays and says so" 'shows "Wrong user id or password" && ! shows ">doc1<"'
+login pw1
+t "login reaches D_AfterLogin showing the id" 'shows "Welcome <span id=\"Label1\">doc1</span>"'
+for p in D_AfterLogin D_Change_Password D_Add_Vaccine_Information D_Location D_Way_Direction; do
+  curl -s -b $J $U/Doctor/$p.aspx > $P
+  t "$p shows the id" 'shows ">doc1</span>"'
+done
+
+password() { post Doctor/D_Change_Password.aspx -F TxtCrntPwd=$1 -F TxtNewPwd=$2 -F Ibsubmit.x=1 -F Ibsubmit.y=1; }
+password wrong new
+t "Change Password with a wrong current password leaves it" '[ "$(q "select S_pswrd from Specialist_info")" = pw1 ]'
+password pw1 new
+t "Change Password with the right current password changes it" '[ "$(q "select S_pswrd from Specialist_info")" = new ]'
+
+echo "$pass passed, $fail failed"
+[ $fail = 0 ]
