@@ -40,5 +40,20 @@ t "Change Password with a wrong current password leaves it" '[ "$(q "select S_ps
 password pw1 new
 t "Change Password with the right current password changes it" '[ "$(q "select S_pswrd from Specialist_info")" = new ]'
 
+# add PAGE TABLE: posts an image and two texts; the row and the file land
+add() {
+  local page=$1 table=$2
+  post Doctor/$page.aspx -F "FileUpload1=@$F;filename=test-$page.png" -F Txtmsg0="about $page" -F Txtmsg="more on $page" \
+    -F ImageButton1.x=1 -F ImageButton1.y=1
+  t "$page stores its row" '[ "$(q "select * from $table")" = "~/exercise/test-$page.png|about $page|more on $page" ]'
+  t "$page stores its image" 'cmp -s $F src/exercise/test-$page.png'
+  rm -f src/exercise/test-$page.png
+}
+echo image > $F
+add D_Add_Exercise Exercise
+add D_Add_Recipee Recipe
+add D_Add_Tips Tips
+t "D_Add_Tips says it inserted" 'shows "Inserted Sucessfully"'
+
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

@@ -1,0 +1,4 @@
+public class bal_rcp
+{
+    public string Image, description, mored;
+}
