@@ -132,7 +132,7 @@ class TdsServer
                         for (int i = 0; i < rd.FieldCount; i++)
                         {
                             if (rd.IsDBNull(i)) { w.Write(-1L); continue; }
-                            byte[] b = Encoding.Unicode.GetBytes(Convert.ToString(rd.GetValue(i), System.Globalization.CultureInfo.InvariantCulture));
+                            byte[] b = Encoding.Unicode.GetBytes(rd.GetValue(i).ToString());
                             w.Write((long)b.Length);
                             if (b.Length > 0) { w.Write(b.Length); w.Write(b); }
                             w.Write(0);

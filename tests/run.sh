@@ -29,7 +29,7 @@ login bad
 t "login with a wrong password stays and says so" 'shows "Wrong user id or password" && ! shows ">doc1<"'
 login pw1
 t "login reaches D_AfterLogin showing the id" 'shows "Welcome <span id=\"Label1\">doc1</span>"'
-for p in D_AfterLogin D_Change_Password D_Add_Vaccine_Information D_Location D_Way_Direction; do
+for p in D_Change_Password D_Add_Vaccine_Information D_Location D_Way_Direction; do
   curl -s -b $J $U/Doctor/$p.aspx > $P
   t "$p shows the id" 'shows ">doc1</span>"'
 done
@@ -45,8 +45,8 @@ add() {
   local page=$1 table=$2
   post Doctor/$page.aspx -F "FileUpload1=@$F;filename=test-$page.png" -F Txtmsg0="about $page" -F Txtmsg="more on $page" \
     -F ImageButton1.x=1 -F ImageButton1.y=1
-  t "$page stores its row" '[ "$(q "select * from $table")" = "~/exercise/test-$page.png|about $page|more on $page" ]'
-  t "$page stores its image" 'cmp -s $F src/exercise/test-$page.png'
+  t "$page stores its row and image" \
+    '[ "$(q "select * from $table")" = "~/exercise/test-$page.png|about $page|more on $page" ] && cmp -s $F src/exercise/test-$page.png'
   rm -f src/exercise/test-$page.png
 }
 echo image > $F
@@ -54,6 +54,22 @@ add D_Add_Exercise Exercise
 add D_Add_Recipee Recipe
 add D_Add_Tips Tips
 t "D_Add_Tips says it inserted" 'shows "Inserted Sucessfully"'
+
+curl -s -b $J $U/Doctor/D_Contact_Us.aspx > $P
+t "Contact Us shows the doctor's name, e-mail and mobile" 'shows "value=\"Ann\"" && shows "ann@x.org" && shows "value=\"555\""'
+post Doctor/D_Contact_Us.aspx -F TxtMsg=hello -F ImageButton1.x=1 -F ImageButton1.y=1
+t "Contact Us saves the message" '[ "$(q "select * from Contactus")" = "Ann|ann@x.org|555|hello" ]'
+post Doctor/D_Feedback.aspx -F Txtnm=Ann -F Txteml=a@x -F RdbtnRateus=Good -F Txtmsg=fine -F ImageButton1.x=1 -F ImageButton1.y=1
+t "Feedback saves the chosen rating" '[ "$(q "select * from Feedback")" = "Ann|a@x|Good|fine" ]'
+post Doctor/D_Upload_Article.aspx -F TxtRsrch=Sleep -F TxtBxRsrchRefrnce=Ref -F TxtBxDate=2026-12-01 \
+  -F "FileUpload1=@$F;filename=test-article.pdf" -F Ibsubmit.x=1 -F Ibsubmit.y=1
+t "Upload Article saves its row and the file" \
+  '[ "$(q "select * from UploadArticle")" = "Sleep|Ref|2026-12-01|~/Images/test-article.pdf" ] && cmp -s $F src/Images/test-article.pdf'
+rm -f src/Images/test-article.pdf
+q "insert into PatientSymptoms values ('Bob', 'chest pain', 'Heart', null), ('Cy', 'rash', 'Skin', null)"
+post Doctor/D_Solution.aspx -F tsolution=rest -F Ibsubmit.x=1 -F Ibsubmit.y=1
+t "Solution lists the questions of the doctor's category alone" 'shows "chest pain" && ! shows rash'
+t "Solution saves the solution" '[ "$(q "select count(*) from PatientSymptoms where solution = '"'rest'"'")" = 1 ]'
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

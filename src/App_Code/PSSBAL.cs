@@ -1,0 +1,4 @@
+public class PSSBAL
+{
+    public string solution;
+}

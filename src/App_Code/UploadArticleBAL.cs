@@ -1,0 +1,4 @@
+public class UploadArticleBAL
+{
+    public string Uron, Urfrnce, Urdate, Ufup;
+}
