@@ -2,8 +2,8 @@
 # Starts the site on a fresh database, tests it over HTTP with curl, and stops it.
 cd "$(dirname "$0")/.." || exit 1
 export DB=$(mktemp -u --suffix=.db)
-bash start.sh > /dev/null || exit 1
 trap 'kill $(cat .run/*.pid); rm -f $DB $J $P $F' EXIT
+bash start.sh > /dev/null || exit 1
 U=http://127.0.0.1:8080 J=$(mktemp) P=$(mktemp) F=$(mktemp) pass=0 fail=0
 for i in $(seq 60); do curl -sf $U/Visitor/Login.aspx > /dev/null && break; sleep 1; done
 
