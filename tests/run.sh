@@ -69,7 +69,7 @@ rm -f src/Images/test-article.pdf
 q "insert into PatientSymptoms values ('Bob', 'chest pain', 'Heart', null), ('Cy', 'rash', 'Skin', null)"
 post Doctor/D_Solution.aspx -F tsolution=rest -F Ibsubmit.x=1 -F Ibsubmit.y=1
 t "Solution lists the questions of the doctor's category alone" 'shows "chest pain" && ! shows rash'
-t "Solution saves the solution" '[ "$(q "select count(*) from PatientSymptoms where solution = '"'rest'"'")" = 1 ]'
+t "Solution saves the solution" '[ "$(q "select solution from PatientSymptoms where patient is null")" = rest ]'
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
