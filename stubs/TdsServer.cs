@@ -1,6 +1,5 @@
-// Stand-in for SQL Server, to try and test the site here; it is not SQL Server. A small server on
-// 127.0.0.1 that speaks as much TDS as Mono's SqlClient needs and runs each statement, with its
-// @name parameters bound, on a SQLite file through Mono.Data.Sqlite.
+// Stand-in for SQL Server, to try and test the site here; it is not SQL Server. It speaks as much TDS
+// as Mono's SqlClient needs and runs each statement, @name parameters bound, on a SQLite file.
 // Usage: mono TdsServer.exe DATABASE_FILE PORT
 using System;
 using System.IO;
