@@ -2,7 +2,7 @@
 # Starts the site on a fresh database, tests it over HTTP with curl, and stops it.
 cd "$(dirname "$0")/.." || exit 1
 export DB=$(mktemp -u --suffix=.db)
-trap 'kill $(cat .run/*.pid); rm -f $DB $J $P $F' EXIT
+trap 'kill $(cat .run/*.pid); rm -f $DB $J $P $F $files' EXIT
 bash start.sh > /dev/null || exit 1
 U=http://127.0.0.1:8080 J=$(mktemp) P=$(mktemp) F=$(mktemp) pass=0 fail=0
 for i in $(seq 60); do curl -sf $U/Visitor/Login.aspx > /dev/null && break; sleep 1; done
@@ -40,19 +40,20 @@ t "Change Password with a wrong current password leaves it" '[ "$(q "select S_ps
 password pw1 new
 t "Change Password with the right current password changes it" '[ "$(q "select S_pswrd from Specialist_info")" = new ]'
 
-# add PAGE TABLE: posts an image and two texts; the row and the file land
+# add PAGE TABLE: posts an image, named as the others, and two texts; the row and the file land
 add() {
   local page=$1 table=$2
-  post Doctor/$page.aspx -F "FileUpload1=@$F;filename=test-$page.png" -F Txtmsg0="about $page" -F Txtmsg="more on $page" \
+  echo $page > $F
+  post Doctor/$page.aspx -F "FileUpload1=@$F;filename=pic.png" -F Txtmsg0="about $page" -F Txtmsg="more on $page" \
     -F ImageButton1.x=1 -F ImageButton1.y=1
-  t "$page stores its row and image" \
-    '[ "$(q "select * from $table")" = "~/exercise/test-$page.png|about $page|more on $page" ] && cmp -s $F src/exercise/test-$page.png'
-  rm -f src/exercise/test-$page.png
+  i=$(q "select * from $table" | sed 's/|.*//') i=src/${i#\~/} files+=" $i"
+  t "$page stores its row and image" '[[ "$(q "select * from $table")" = \~/exercise/*.png"|about $page|more on $page" ]] && cmp -s $F $i'
 }
-echo image > $F
 add D_Add_Exercise Exercise
+e=$i
 add D_Add_Recipee Recipe
 add D_Add_Tips Tips
+t "an image named as another one leaves the other" 'grep -q D_Add_Exercise $e'
 t "D_Add_Tips says it inserted" 'shows "Inserted Sucessfully"'
 
 curl -s -b $J $U/Doctor/D_Contact_Us.aspx > $P
@@ -63,9 +64,9 @@ post Doctor/D_Feedback.aspx -F Txtnm=Ann -F Txteml=a@x -F RdbtnRateus=Good -F Tx
 t "Feedback saves the chosen rating" '[ "$(q "select * from Feedback")" = "Ann|a@x|Good|fine" ]'
 post Doctor/D_Upload_Article.aspx -F TxtRsrch=Sleep -F TxtBxRsrchRefrnce=Ref -F TxtBxDate=2026-12-01 \
   -F "FileUpload1=@$F;filename=test-article.pdf" -F Ibsubmit.x=1 -F Ibsubmit.y=1
+i=$(q "select Ufup from UploadArticle") i=src/${i#\~/} files+=" $i"
 t "Upload Article saves its row and the file" \
-  '[ "$(q "select * from UploadArticle")" = "Sleep|Ref|2026-12-01|~/Images/test-article.pdf" ] && cmp -s $F src/Images/test-article.pdf'
-rm -f src/Images/test-article.pdf
+  '[[ "$(q "select * from UploadArticle")" = "Sleep|Ref|2026-12-01|"\~/Images/*.pdf ]] && cmp -s $F $i'
 q "insert into PatientSymptoms values ('Bob', 'chest pain', 'Heart', null), ('Cy', 'rash', 'Skin', null)"
 post Doctor/D_Solution.aspx -F tsolution=rest -F Ibsubmit.x=1 -F Ibsubmit.y=1
 t "Solution lists the questions of the doctor's category alone" 'shows "chest pain" && ! shows rash'

@@ -32,7 +32,7 @@ public partial class Doctor_D_Add_Recipee : System.Web.UI.Page
         if (FileUpload1.HasFile)
         {
 
-            string file = FileUpload1.FileName;
+            string file = Upload.Name(FileUpload1.FileName);
 
             string path = Server.MapPath("~/exercise") + "/" + file;
 

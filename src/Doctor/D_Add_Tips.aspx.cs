@@ -33,7 +33,7 @@ public partial class Doctor_D_Add_Tips : System.Web.UI.Page
         if (FileUpload1.HasFile)
         {
 
-            string file = FileUpload1.FileName;
+            string file = Upload.Name(FileUpload1.FileName);
 
             string path = Server.MapPath("~/exercise") + "/" + file;
 

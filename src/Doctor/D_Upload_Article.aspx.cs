@@ -32,7 +32,7 @@ public partial class Doctor_D_Upload_Article : System.Web.UI.Page
         if (FileUpload1.HasFile)
         {
 
-            string file = FileUpload1.FileName;
+            string file = Upload.Name(FileUpload1.FileName, ".pdf", ".doc", ".docx");
 
             string path = Server.MapPath("~/Images") + "/" + file;
 
