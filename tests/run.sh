@@ -55,6 +55,8 @@ add D_Add_Recipee Recipe
 add D_Add_Tips Tips
 t "an image named as another one leaves the other" 'grep -q D_Add_Exercise $e'
 t "D_Add_Tips says it inserted" 'shows "Inserted Sucessfully"'
+post Doctor/D_Add_Tips.aspx -F Txtmsg0=t -F Txtmsg=t -F ImageButton1.x=1 -F ImageButton1.y=1
+t "D_Add_Tips stores a tip without an image" '[ $(q "select count(*) from Tips where t_Image = \"\"") = 1 ]'
 
 curl -s -b $J $U/Doctor/D_Contact_Us.aspx > $P
 t "Contact Us shows the doctor's name, e-mail and mobile" 'shows "value=\"Ann\"" && shows "ann@x.org" && shows "value=\"555\""'

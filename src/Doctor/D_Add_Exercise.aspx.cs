@@ -49,7 +49,7 @@ public partial class Doctor_D_Add_Exercise : System.Web.UI.Page
 
         else
         {
-            bl.e_Image = this.ViewState["imgurl"].ToString();
+            bl.e_Image = Convert.ToString(this.ViewState["imgurl"]);
 
         }
 

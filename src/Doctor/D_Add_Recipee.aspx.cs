@@ -46,7 +46,7 @@ public partial class Doctor_D_Add_Recipee : System.Web.UI.Page
 
         else
         {
-            bl.Image = this.ViewState["imgurl"].ToString();
+            bl.Image = Convert.ToString(this.ViewState["imgurl"]);
 
 
 

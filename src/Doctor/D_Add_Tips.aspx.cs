@@ -47,7 +47,7 @@ public partial class Doctor_D_Add_Tips : System.Web.UI.Page
 
         else
         {
-            bl.t_Image = this.ViewState["imgurl"].ToString();
+            bl.t_Image = Convert.ToString(this.ViewState["imgurl"]);
 
 
 

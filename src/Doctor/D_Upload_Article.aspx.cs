@@ -46,7 +46,7 @@ public partial class Doctor_D_Upload_Article : System.Web.UI.Page
 
         else
         {
-            b1.Ufup = this.ViewState["fileurl"].ToString();
+            b1.Ufup = Convert.ToString(this.ViewState["fileurl"]);
 
         }
         d1.UploadArticle(b1);
