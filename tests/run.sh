@@ -60,8 +60,8 @@ t "D_Add_Tips stores a tip without an image" '[ $(q "select count(*) from Tips w
 
 curl -s -b $J $U/Doctor/D_Contact_Us.aspx > $P
 t "Contact Us shows the doctor's name, e-mail and mobile" 'shows "value=\"Ann\"" && shows "ann@x.org" && shows "value=\"555\""'
-post Doctor/D_Contact_Us.aspx -F TxtMsg=hello -F ImageButton1.x=1 -F ImageButton1.y=1
-t "Contact Us saves the message" '[ "$(q "select * from Contactus")" = "Ann|ann@x.org|555|hello" ]'
+post Doctor/D_Contact_Us.aspx -F TxtBxNm=Bo -F TxtEml=ann@x.org -F TxtBxCn=555 -F TxtMsg=hello -F ImageButton1.x=1 -F ImageButton1.y=1
+t "Contact Us saves the message with the name as edited" '[ "$(q "select * from Contactus")" = "Bo|ann@x.org|555|hello" ]'
 post Doctor/D_Feedback.aspx -F Txtnm=Ann -F Txteml=a@x -F RdbtnRateus=Good -F Txtmsg=fine -F ImageButton1.x=1 -F ImageButton1.y=1
 t "Feedback saves the chosen rating" '[ "$(q "select * from Feedback")" = "Ann|a@x|Good|fine" ]'
 post Doctor/D_Upload_Article.aspx -F TxtRsrch=Sleep -F TxtBxRsrchRefrnce=Ref -F TxtBxDate=2026-12-01 \

@@ -15,19 +15,19 @@ public partial class Doctor_D_Contact_Us : System.Web.UI.Page
     DAL d1 = new DAL();
     protected void Page_Load(object sender, EventArgs e)
     {
-        cn.Open();
-
         if (Session["Duname"] != null)
         {
             Label1.Text = Session["Duname"].ToString();
+            if (IsPostBack) return;
             da = new SqlDataAdapter("select S_fname,S_emlid,S_mbl from Specialist_info where S_usrid=@uid", cn);
             da.SelectCommand.Parameters.AddWithValue("@uid", Label1.Text);
             dt = new DataTable();
-            da.Fill(dt);
+            cn.Open();
+            try { da.Fill(dt); }
+            finally { cn.Close(); }
             TxtBxNm.Text = dt.Rows[0]["S_fname"].ToString();
             TxtEml.Text = dt.Rows[0]["S_emlid"].ToString();
             TxtBxCn.Text = dt.Rows[0]["S_mbl"].ToString();
-            cn.Close();
         }
         else
         {
