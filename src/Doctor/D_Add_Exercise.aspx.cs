@@ -28,12 +28,6 @@ public partial class Doctor_D_Add_Exercise : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
 
-        FileUpload FileUpload1 = this.FileUpload1;
-
-        TextBox Txtmsg0 = this.Txtmsg0;
-
-        TextBox Txtmsg = this.Txtmsg;
-
         if (FileUpload1.HasFile)
         {
 

@@ -23,13 +23,6 @@ public partial class Doctor_D_Add_Tips : System.Web.UI.Page
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
-        FileUpload FileUpload1 = this.FileUpload1;
-
-        TextBox Txtmsg0 = this.Txtmsg0;
-
-        TextBox Txtmsg = this.Txtmsg;
-
-
         if (FileUpload1.HasFile)
         {
 

@@ -18,7 +18,7 @@ public partial class Doctor_D_Solution : System.Web.UI.Page
         if (Session["Duname"] != null)
         {
             Label1.Text = Session["Duname"].ToString();
-            string cate = dl.doct_Cate(Label1.Text.ToString());
+            string cate = dl.doct_Cate(Label1.Text);
             GridView1.DataSource = dl.doct_ques(cate);
             GridView1.DataBind();
         }

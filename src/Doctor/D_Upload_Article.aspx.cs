@@ -28,7 +28,6 @@ public partial class Doctor_D_Upload_Article : System.Web.UI.Page
         b1.Uron = TxtRsrch.Text;
         b1.Urfrnce = TxtBxRsrchRefrnce.Text;
         b1.Urdate = TxtBxDate.Text;
-        FileUpload FileUpload1 = this.FileUpload1;
         if (FileUpload1.HasFile)
         {
 
